@@ -38,8 +38,8 @@ namespace SQLDiagConfiguration
             this.btnOpen.Text = Resources.strButtonOpen;
             this.btnSave.Text = Resources.strButtonSave;
             this.btnClose.Text = Resources.strButtonClose;
-            this.openFileDialog.Filter = this.saveFileDialog.Filter =
-                Resources.strAsterisk + Resources.strXMLExtention + "|" + Resources.strAsterisk + Resources.strXMLExtention;
+            string xmlFiles = Resources.strAsterisk + Resources.strXMLExtention;
+            this.openFileDialog.Filter = this.saveFileDialog.Filter = xmlFiles + "|" + xmlFiles;
             this.lstPages.Items.AddRange(new object[] {
                 Resources.strPanelWelcome,
                 Resources.strPanelAuthentication,
