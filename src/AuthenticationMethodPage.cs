@@ -59,6 +59,8 @@ namespace SQLDiagConfiguration
             // Windows sign-in.
             txtSQLLogin.Enabled = SQLAuth;
             txtSQLLogin.ReadOnly = !SQLAuth;
+            // Loading windowsauth="false" only unchecks rbWindowsAuth, so check its sibling here.
+            rbSQLAuth.Checked = SQLAuth;
         }
 
         protected override void Dispose(bool disposing)

@@ -39,14 +39,25 @@ namespace SQLDiagConfiguration
         {
         }
 
-        // Load the state of the controls from the data on disk
+        // Load the state of the controls from the data on disk; the controls whose element is
+        // missing keep their values, and the first missing one is thrown once the others are loaded
         public virtual void LoadState()
         {
+            KeyNotFoundException missing = null;
             foreach (Control control in TaggedControls(Controls))
             {
                 string type = control.GetType().Name;
                 string attribute;
-                string value = FindRow(control, out attribute)[attribute].ToString();
+                string value;
+                try
+                {
+                    value = FindRow(control, out attribute)[attribute].ToString();
+                }
+                catch (KeyNotFoundException e)
+                {
+                    missing = missing ?? e;
+                    continue;
+                }
                 if (type == Resources.strTextBox || type == Resources.strComboBox)
                     control.Text = value;
                 else if (type == Resources.strCheckBox)
@@ -54,6 +65,8 @@ namespace SQLDiagConfiguration
                 else if (type == Resources.strRadioButton)
                     ((RadioButton)control).Checked = (value == Resources.strTrue);
             }
+            if (missing != null)
+                throw missing;
         }
 
         /// <summary>

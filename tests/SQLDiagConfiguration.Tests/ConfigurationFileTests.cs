@@ -28,7 +28,7 @@ namespace SQLDiagConfiguration.Tests
             form.Show();
             string analyzers = Template().Substring(Template().IndexOf("  <Analyzers>"));
 
-            Open(TempFile(Template("Machine Name=\".\"", "Machine Name=\"PARTIAL\"", analyzers, "</dsConfig>")));
+            Open(TempFile(Template("Machine Name=\".\"", "Machine Name=\"PARTIAL\"", " user=\"\"", "", analyzers, "</dsConfig>")));
             Assert.Equal(new[] { Resources.strMissingElements }, dialogs.Messages);
             Assert.Equal("PARTIAL", Find<TextBox>("txtMachine").Text);
             Assert.True(Find<CheckBox>("chkSQLDiagAnalyzer").Checked);

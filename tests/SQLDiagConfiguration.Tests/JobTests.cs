@@ -163,6 +163,7 @@ namespace SQLDiagConfiguration.Tests
             Assert.Empty(dialogs.Messages);
             Assert.Equal("OPENED", Find<TextBox>("txtMachine").Text);
             Assert.False(Find<RadioButton>("rbWindowsAuth").Checked);
+            Assert.True(Find<RadioButton>("rbSQLAuth").Checked);
             Assert.Equal("sa", Find<TextBox>("txtSQLLogin").Text);
             Assert.True(Find<TextBox>("txtSQLLogin").Enabled);
             Assert.True(Find<TextBox>("txtBlockingMaxFileSize").Enabled);
